@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class finale : MonoBehaviour
+{
+    // so other scripts can view it with finale.entomb;
+    [NonSerialized] public static int entomb;
+    public GameObject lmanop;
+    public GameObject rmanop;
+    public Camera camera1;
+    public Camera camera2;
+    public GameObject scritta;
+
+    void Start()
+    {
+        Screen.lockCursor = true;
+        camera2.enabled = false;
+        camera1.enabled = true;
+        scritta.SetActive(false);
+        entomb = 0;
+    }
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.CompareTag("Player"))
+        {
+            entomb = 1;
+            Destroy(lmanop);
+            Destroy(rmanop);
+            camera1.enabled = false;
+            camera2.enabled = true;
+            scritta.SetActive(true);
+        }
+    }
+
+}
