@@ -4,8 +4,8 @@ using UnityEngine;
 [Serializable]
 public class finale : MonoBehaviour
 {
-    // so other scripts can view it with finale.entomb;
-    [NonSerialized] public static int entomb;
+    // so other scripts can view it with finale.finito;
+    [NonSerialized] public static int finito;
     public GameObject lmanop;
     public GameObject rmanop;
     public Camera camera1;
@@ -18,13 +18,13 @@ public class finale : MonoBehaviour
         camera2.enabled = false;
         camera1.enabled = true;
         scritta.SetActive(false);
-        entomb = 0;
+        finito = 0;
     }
     void OnTriggerEnter(Collider other)
     {
         if (other.CompareTag("Player"))
         {
-            entomb = 1;
+            finito = 1;
             Destroy(lmanop);
             Destroy(rmanop);
             camera1.enabled = false;

@@ -9,7 +9,7 @@ public class piedi : MonoBehaviour
 
     void OnCollisionStay(Collision collision)
     {
-        if (collision.gameObject.tag == "collide" && finale.entomb == 1)
+        if (collision.gameObject.tag == "collide" && finale.finito == 1)
         {
             testa.velocity = testa.velocity + new Vector3(0, sostegno, 0);
         }
